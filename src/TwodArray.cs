@@ -361,14 +361,6 @@ public class TwodArray : MonoBehaviour
             {
                 Debug.Log("Player 1 Wins");
                 playerWin.text = PlayerPrefs.GetString("Player1") + " Wins";
-                if (PlayerPrefs.GetInt("WhoseTurn") == 0)
-                {
-                    PlayerPrefs.SetInt("WhoseTurn", 1);
-                }
-                else
-                {
-                    PlayerPrefs.SetInt("WhoseTurn", 0);
-                }
                 // The end panel comes up two seconds later so the highlight animation can be seen
                 // first. panelLast is also turned on at once by GameEnd's caller chain only in the
                 // draw case.
@@ -386,6 +378,14 @@ public class TwodArray : MonoBehaviour
                 if (winwin == 1)
                 {
                     player1Score++;
+                    if (PlayerPrefs.GetInt("WhoseTurn") == 0)
+                    {
+                        PlayerPrefs.SetInt("WhoseTurn", 1);
+                    }
+                    else
+                    {
+                        PlayerPrefs.SetInt("WhoseTurn", 0);
+                    }
                 }
                 CurrentPlayer.gameObject.SetActive(false);
                 player1ScoreText.text = player1Score.ToString();
@@ -459,16 +459,16 @@ public class TwodArray : MonoBehaviour
                 if (winwin == 1)
                 {
                     Player2Score++;
+                    if (PlayerPrefs.GetInt("WhoseTurn") == 0)
+                    {
+                        PlayerPrefs.SetInt("WhoseTurn", 1);
+                    }
+                    else
+                    {
+                        PlayerPrefs.SetInt("WhoseTurn", 0);
+                    }
                 }
                 gameEnd = true;
-                if (PlayerPrefs.GetInt("WhoseTurn") == 0)
-                {
-                    PlayerPrefs.SetInt("WhoseTurn", 1);
-                }
-                else
-                {
-                    PlayerPrefs.SetInt("WhoseTurn", 0);
-                }
                 player2ScoreText.text = Player2Score.ToString();
                 CurrentPlayer.gameObject.SetActive(false);
                 switch (val)

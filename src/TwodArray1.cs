@@ -471,15 +471,14 @@ public class TwodArray1 : MonoBehaviour {
 							// in the round adds a point.
 							if (winwin == 1) {
 								player1Score++;
-							}
-							// The starting player for the next round is flipped. If one move
-							// completes two lines, this block runs twice in the same click and
-							// flips WhoseTurn back.
-							if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
-								PlayerPrefs.SetInt ("WhoseTurn",1);
-							}
-							else {
-								PlayerPrefs.SetInt ("WhoseTurn",0);
+								// The starting player for the next round is flipped, only on the
+								// first match, so a move that completes two lines flips it once.
+								if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
+									PlayerPrefs.SetInt ("WhoseTurn",1);
+								}
+								else {
+									PlayerPrefs.SetInt ("WhoseTurn",0);
+								}
 							}
 							player1ScoreText.text = player1Score.ToString ();
 							for (int i = 0; i < arrayLength; i++) {
@@ -829,12 +828,12 @@ public class TwodArray1 : MonoBehaviour {
 							gameEnd = true;
 							if (winwin == 1) {
 								Player2Score++;
-							}
-							if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
-								PlayerPrefs.SetInt ("WhoseTurn",1);
-							}
-							else {
-								PlayerPrefs.SetInt ("WhoseTurn",0);
+								if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
+									PlayerPrefs.SetInt ("WhoseTurn",1);
+								}
+								else {
+									PlayerPrefs.SetInt ("WhoseTurn",0);
+								}
 							}
 
 							player2ScoreText.text = Player2Score.ToString ();

@@ -249,6 +249,13 @@ public class myscriptextra : MonoBehaviour {
 				winwin++;
 				if(winwin == 1){
 					player1Score++;
+					// Flips the stored starting side so the other player opens the next round.
+					if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
+						PlayerPrefs.SetInt("WhichPlayer",1);
+					}
+					else {
+						PlayerPrefs.SetInt("WhichPlayer",0);
+					}
 				}
 				CurrentPlayer.gameObject.SetActive(false);
 				player1ScoreText.text = player1Score.ToString();
@@ -289,13 +296,6 @@ public class myscriptextra : MonoBehaviour {
 						}
 					}
 				}
-				// Flips the stored starting side so the other player opens the next round.
-				if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
-						PlayerPrefs.SetInt("WhichPlayer",1);
-					}
-				else {
-					PlayerPrefs.SetInt("WhichPlayer",0);
-				}
 			}
 		}else if (PlayerPrefs.GetInt("A0") == 2 && PlayerPrefs.GetInt("A1") == 2 && PlayerPrefs.GetInt("A2") == 2 && PlayerPrefs.GetInt("A3") == 2 ||
 				  PlayerPrefs.GetInt("A1") == 2 && PlayerPrefs.GetInt("A2") == 2 && PlayerPrefs.GetInt("A3") == 2 && PlayerPrefs.GetInt("A4") == 2 ) {
@@ -310,6 +310,12 @@ public class myscriptextra : MonoBehaviour {
 			winwin++;
 			if(winwin == 1){
 				Player2Score++;
+				if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
+					PlayerPrefs.SetInt("WhichPlayer",1);
+				}
+				else {
+					PlayerPrefs.SetInt("WhichPlayer",0);
+				}
 			}
 			player2ScoreText.text = Player2Score.ToString();
 			CurrentPlayer.gameObject.SetActive(false);
@@ -348,18 +354,18 @@ public class myscriptextra : MonoBehaviour {
 					}
 				}
 			}
-			if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
-				PlayerPrefs.SetInt("WhichPlayer",1);
-			}
-			else {
-				PlayerPrefs.SetInt("WhichPlayer",0);
-			}
 		}
 		if (count == 25 && !isWin)
 		{
 			winwin++;
 			if(winwin == 1){
 				drawScore++;
+				if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
+					PlayerPrefs.SetInt("WhichPlayer",1);
+				}
+				else {
+					PlayerPrefs.SetInt("WhichPlayer",0);
+				}
 			}
 			drawScoreText.text = drawScore.ToString();
 			playerWin.text = "Game Draw";
@@ -367,12 +373,6 @@ public class myscriptextra : MonoBehaviour {
 			panelGame.SetActive(false);
 
 			CurrentPlayer.gameObject.SetActive(false);
-			if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
-				PlayerPrefs.SetInt("WhichPlayer",1);
-			}
-			else {
-				PlayerPrefs.SetInt("WhichPlayer",0);
-			}
 		}
 
 	}

@@ -72,4 +72,14 @@ public class Board3Tests
         Assert.Empty(Play.Lit(host));
         Assert.False(Play.Locked(host));
     }
+
+    [Fact]
+    public void AMoveCompletingTwoLinesScoresOnceAndHandsOverTheStart()
+    {
+        Host host = Play.Game(3).Taps(1, 3, 2, 5, 4, 6, 8, 7, 0);
+        TwodArray board = host.scene.Script<TwodArray>();
+        Assert.Equal("1", board.player1ScoreText.text);
+        host.Lines("wait 2", "TryAgain");
+        Assert.Equal("Bob Turns", board.CurrentPlayer.text);
+    }
 }

@@ -1,7 +1,7 @@
 public class Board5Tests
 {
     // Thirteen marks of the first player and twelve of the second, with no four in a row anywhere.
-    static readonly int[] Draw = { 0, 1, 4, 2, 6, 3, 8, 5, 11, 7, 12, 9, 13, 10, 15, 14, 17, 16, 19, 18, 20, 21, 22, 23, 24 };
+    public static readonly int[] Draw = { 0, 1, 4, 2, 6, 3, 8, 5, 11, 7, 12, 9, 13, 10, 15, 14, 17, 16, 19, 18, 20, 21, 22, 23, 24 };
 
     [Fact]
     public void FourInARowWinsOnARowAndOnAShortDiagonal()

@@ -26,4 +26,13 @@ public class GameSelectionTests
         Assert.Equal("game_selection", host.scene.name);
         Assert.Equal("0", host.scene.Script<myscriptextra>().player1ScoreText.text);
     }
+
+    [Fact]
+    public void ADrawOnTheLargeBoardHandsOverTheStart()
+    {
+        Host host = Play.Start("game_selection").Lines("Game5Start").Taps(Board5Tests.Draw);
+        Assert.Equal("1", host.scene.Script<myscriptextra>().drawScoreText.text);
+        host.Lines("TryAgain", "tap 0");
+        Assert.Equal("Tick", Play.Mark(host, 0));
+    }
 }

@@ -56,7 +56,7 @@ public class Host
         method?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
     }
 
-    public void Frame()
+    void Frame()
     {
         frames++;
         Time.deltaTime = FrameMilliseconds / 1000f;
@@ -74,7 +74,7 @@ public class Host
         if (Application.requestedLevel != null) Load(Application.requestedLevel);
     }
 
-    public void Wait(float seconds)
+    void Wait(float seconds)
     {
         int count = Math.Max(1, (int)Math.Round(seconds * 1000 / FrameMilliseconds));
         for (int i = 0; i < count; i++) Frame();

@@ -62,9 +62,4 @@ public class Scene
     {
         return scripts.OfType<T>().First();
     }
-
-    public GameObject Find(string name)
-    {
-        return objects.First(gameObject => gameObject.name == name);
-    }
 }

@@ -134,21 +134,33 @@ public class Host
         return false;
     }
 
-    /// <summary>The shown button whose OnClick calls that method, with the number as its argument.</summary>
+    /// <summary>
+    /// The shown button whose OnClick's first entry calls that method: calls all its entries in the
+    /// order they were added, with the number as the argument of those that take one.
+    /// </summary>
     bool Click(string[] words)
     {
         int argument = 0;
         if (words.Length > 2 || words.Length == 2 && !int.TryParse(words[1], out argument)) return false;
         foreach ((Button button, MonoBehaviour target, string method) in scene.clicks)
         {
-            if (method != words[0] || !button.gameObject.activeInHierarchy) continue;
-            MethodInfo info = target.GetType().GetMethod(method);
-            if (info.GetParameters().Length != words.Length - 1) return false;
+            if (method != words[0] || !button.gameObject.activeInHierarchy || !First((button, target, method))) continue;
+            if (target.GetType().GetMethod(method).GetParameters().Length != words.Length - 1) return false;
             if (button.interactable && button.enabled)
-                info.Invoke(target, BindingFlags.DoNotWrapExceptions, null, words.Length == 2 ? new object[] { argument } : null, null);
+                foreach (var entry in scene.clicks.Where(click => click.button == button).ToList())
+                {
+                    MethodInfo info = entry.target.GetType().GetMethod(entry.method);
+                    info.Invoke(entry.target, BindingFlags.DoNotWrapExceptions, null, info.GetParameters().Length == 1 ? new object[] { argument } : null, null);
+                }
             return true;
         }
         return false;
+    }
+
+    /// <summary>Whether this is the first OnClick entry of its button, the one that names the button.</summary>
+    bool First((Button button, MonoBehaviour target, string method) click)
+    {
+        return scene.clicks.First(other => other.button == click.button) == click;
     }
 
     static void Call(MonoBehaviour script, string method, int argument)
@@ -166,7 +178,7 @@ public class Host
         List<string> buttons = new List<string>();
         foreach (GameObject root in scene.objects.Where(o => o.parent == null)) Show(root, lines);
         foreach (var click in scene.clicks)
-            if (click.button.gameObject.activeInHierarchy && !buttons.Contains(click.method)) buttons.Add(click.method);
+            if (click.button.gameObject.activeInHierarchy && First(click) && !buttons.Contains(click.method)) buttons.Add(click.method);
         if (buttons.Count > 0) lines.Add("buttons: " + string.Join(" ", buttons));
         List<AudioSource> sounds = scene.objects.Select(o => o.GetComponent<AudioSource>()).Where(sound => sound != null).ToList();
         if (sounds.Count > 0)

@@ -4,7 +4,8 @@ using UnityEngine.UI;
 /// <summary>
 /// One loaded scene: its GameObjects in the order they were made, the scripts on them, and what the
 /// Inspector would have wired up besides the scripts' fields: which buttons' OnClick call which
-/// method, and which buttons are the cells of a board.
+/// methods (a button may have several entries, called in the order they were added), and which
+/// buttons are the cells of a board.
 /// </summary>
 public class Scene
 {

@@ -111,6 +111,9 @@ public static class Scenes
         selection.Game5 = scene.Panel("Game5", root, false);
         game3.panelGame3 = selection.Game3;
         game3.panelGame5 = selection.Game5;
+        // The TryAgain button on Result3 has a second OnClick entry that shows the Game3 panel again.
+        Button tryAgain = scene.clicks.First(click => click.target == game3 && click.method == "TryAgain").button;
+        scene.clicks.Add((tryAgain, selection, "Game3Start"));
         myscriptextra game5 = scene.Add<myscriptextra>(selection.Game5);
         Board(scene, game5, selection.Game5, scene.Panel("Result5", root, false), 5);
         game5.panelGame = selection.Game5;

@@ -1,7 +1,7 @@
 public class GameSelectionTests
 {
     [Fact]
-    public void TheSmallBoardIsHiddenWhenItsResultShows()
+    public void TheSmallBoardIsHiddenWhenItsResultShowsAndTryAgainBringsItBack()
     {
         Host host = Play.Start("game_selection").Lines("Game3Start");
         GameSelection selection = host.scene.Script<GameSelection>();
@@ -10,6 +10,12 @@ public class GameSelectionTests
         host.Taps(0, 3, 1, 4, 2).Lines("wait 2");
         Assert.False(selection.Game3.activeSelf);
         Assert.True(host.scene.Script<TwodArray>().panelLast.activeSelf);
+        host.Lines("TryAgain");
+        Assert.True(selection.Game3.activeSelf);
+        Assert.False(host.scene.Script<TwodArray>().panelLast.activeSelf);
+        Assert.All(Enumerable.Range(0, 9), cell => Assert.Equal("Empty", Play.Mark(host, cell)));
+        host.Lines("tap 4");
+        Assert.Equal("Tick", Play.Mark(host, 4));
     }
 
     [Fact]

@@ -147,7 +147,7 @@ public class Host
             if (method != words[0] || !button.gameObject.activeInHierarchy || !First((button, target, method))) continue;
             if (target.GetType().GetMethod(method).GetParameters().Length != words.Length - 1) return false;
             if (button.interactable && button.enabled)
-                foreach (var entry in scene.clicks.Where(click => click.button == button).ToList())
+                foreach (var entry in scene.clicks.Where(click => click.button == button))
                 {
                     MethodInfo info = entry.target.GetType().GetMethod(entry.method);
                     info.Invoke(entry.target, BindingFlags.DoNotWrapExceptions, null, info.GetParameters().Length == 1 ? new object[] { argument } : null, null);

@@ -63,6 +63,9 @@ public class GamePlay : MonoBehaviour
 	public void ResetTime()
 	{
 		times=11f;
+		// A new turn gets its own warning; one still playing stops.
+		timmmmer = true;
+		timmer.Stop ();
 		Invoke ("ResetTimingDelay", 2f);
 	}
 	void ResetTimingDelay()

@@ -52,8 +52,8 @@ public class GamePlay1 : MonoBehaviour
 			
 			
 		}
-        // timmmmer is set back to true only in the time-up branch. That keeps the warning to one
-        // play per countdown.
+        // timmmmer is set back to true when a countdown starts again (time up, ResetTime, a turn or
+        // round ending). That keeps the warning to one play per countdown.
         if (times < 5 && timmmmer)
           {
             timmer.Play ();
@@ -64,6 +64,9 @@ public class GamePlay1 : MonoBehaviour
 	public void ResetTime()
 	{
 		times=16f;
+		// A new turn gets its own warning; one still playing stops.
+		timmmmer = true;
+		timmer.Stop ();
 		Invoke ("ResetTimingDelay", 2f);
 	}
 	void ResetTimingDelay()

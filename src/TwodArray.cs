@@ -84,6 +84,8 @@ public class TwodArray : MonoBehaviour
 
         gameEnd = false;
 
+        // A win's GameEnd still waiting on its two seconds would cover the new round.
+        CancelInvoke("GameEnd");
         panelLast.SetActive(false);
 
         player1ScoreText.text = player1Score.ToString();
@@ -230,8 +232,8 @@ public class TwodArray : MonoBehaviour
     }
 
     /// <summary>
-    /// Used at the end of every move. It stops the turn timer and plays a sound tied to the player
-    /// who is about to move.
+    /// Used at the end of every move that wins no line. It stops the turn timer and plays a sound
+    /// tied to the player who is about to move.
     /// </summary>
     public void SwitchPlayer()
     {
@@ -663,8 +665,12 @@ public class TwodArray : MonoBehaviour
         k = 0;
         winCondition(7);
         // The turn is handed over after all eight checks, because each check tests the player who
-        // just moved through switchplayer. Flipping it first would test the wrong mark.
-        SwitchPlayer();
+        // just moved through switchplayer. Flipping it first would test the wrong mark. A win ends
+        // the round, so no turn is handed over.
+        if (!isWin)
+        {
+            SwitchPlayer();
+        }
         // Runs after SwitchPlayer, but it only uses count and isWin, so a win on the ninth move
         // still counts as a win and not a draw.
         DrawCheck();

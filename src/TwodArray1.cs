@@ -120,6 +120,9 @@ public class TwodArray1 : MonoBehaviour {
 		gp.ResetTime ();
 		gameEnd = false;
 				isWin = false;
+		// A win's GameEnd still waiting on its two seconds would cover the new round.
+		CancelInvoke ("GameEnd");
+		CurrentPlayer.gameObject.SetActive (true);
 		Player1Name.text = PlayerPrefs.GetString ("Player1");
 		Player2Name.text = PlayerPrefs.GetString ("Player2");
 
@@ -318,7 +321,8 @@ public class TwodArray1 : MonoBehaviour {
 	/// <summary>
 	/// This ends a turn. It stops the turn timer, flips the mover, swaps the highlighted name box,
 	/// and plays the sound for the player who moves next. It is called at the very end of every
-	/// scan, after the win checks, so winCondition still sees the player who just moved.
+	/// scan that finds no win, after the win checks, so winCondition still sees the player who
+	/// just moved.
 	/// </summary>
 	public void SwitchPlayer()
 	{
@@ -1521,9 +1525,12 @@ public class TwodArray1 : MonoBehaviour {
 			b = 0;
 		winCondition(15);
 
-		// The turn is handed over only after every line has been checked for the player who moved.
-		// GameDraw then runs last, so a win on the 25th mark sets isWin before the draw test.
-		SwitchPlayer ();
+		// The turn is handed over only after every line has been checked for the player who moved,
+		// and not at all after a win. GameDraw then runs last, so a win on the 25th mark sets isWin
+		// before the draw test.
+		if (!isWin) {
+			SwitchPlayer ();
+		}
 		GameDraw ();
 	}
 

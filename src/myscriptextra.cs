@@ -47,6 +47,7 @@ public class myscriptextra : MonoBehaviour {
 		// an unset key, gives mark 1 the first move.
 		if (PlayerPrefs.GetInt("WhichPlayer") == 1) {
 			switchplayer = false;
+			CurrentPlayer.text = PlayerPrefs.GetString("Player2")+" Turns";
 		} 
 		else {
 			switchplayer = true;
@@ -355,7 +356,8 @@ public class myscriptextra : MonoBehaviour {
 				}
 			}
 		}
-		if (count == 25 && !isWin)
+		// The draw is judged at the last line check, 11, once every line has been tested.
+		if (count == 25 && !isWin && val == 11)
 		{
 			winwin++;
 			if(winwin == 1){

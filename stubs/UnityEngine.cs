@@ -59,6 +59,11 @@ namespace UnityEngine
         {
             pendingInvokes.Add((this, methodName, Time.time + time));
         }
+
+        public void CancelInvoke(string methodName)
+        {
+            pendingInvokes.RemoveAll(invoke => invoke.target == this && invoke.methodName == methodName);
+        }
     }
 
     public class Sprite

@@ -71,6 +71,9 @@ public class Board3Tests
         Assert.Equal("Empty", Play.Mark(host, 0));
         Assert.Empty(Play.Lit(host));
         Assert.False(Play.Locked(host));
+        // The win's end panel, due two seconds after it, does not come up over the new round.
+        host.Lines("wait 2");
+        Assert.False(board.panelLast.activeSelf);
     }
 
     [Fact]

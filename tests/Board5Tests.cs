@@ -3,6 +3,9 @@ public class Board5Tests
     // Thirteen marks of the first player and twelve of the second, with no four in a row anywhere.
     public static readonly int[] Draw = { 0, 1, 4, 2, 6, 3, 8, 5, 11, 7, 12, 9, 13, 10, 15, 14, 17, 16, 19, 18, 20, 21, 22, 23, 24 };
 
+    // No line until the 25th mark, on cell 0, completes the first column for the first player.
+    public static readonly int[] LastCellWins = { 1, 3, 2, 6, 4, 8, 5, 9, 7, 11, 10, 12, 13, 17, 14, 18, 15, 19, 16, 20, 22, 21, 24, 23, 0 };
+
     [Fact]
     public void FourInARowWinsOnARowAndOnAShortDiagonal()
     {
@@ -46,7 +49,7 @@ public class Board5Tests
     [Fact]
     public void ALineOnTheLastFreeCellIsAWinNotADraw()
     {
-        Host host = Play.Game(5).Taps(1, 3, 2, 6, 4, 8, 5, 9, 7, 11, 10, 12, 13, 17, 14, 18, 15, 19, 16, 20, 22, 21, 24, 23, 0);
+        Host host = Play.Game(5).Taps(LastCellWins);
         TwodArray1 board = host.scene.Script<TwodArray1>();
         Assert.Equal("Ann Wins", board.playerWin.text);
         Assert.Equal("0", board.drawScoreText.text);

@@ -34,6 +34,15 @@ public class GameSelectionTests
     }
 
     [Fact]
+    public void ALineOnTheLastFreeCellOfTheLargeBoardIsAWinNotADraw()
+    {
+        Host host = Play.Start("game_selection").Lines("Game5Start").Taps(Board5Tests.LastCellWins);
+        myscriptextra board = host.scene.Script<myscriptextra>();
+        Assert.Equal("1", board.player1ScoreText.text);
+        Assert.Equal("0", board.drawScoreText.text);
+    }
+
+    [Fact]
     public void ADrawOnTheLargeBoardHandsOverTheStart()
     {
         Host host = Play.Start("game_selection").Lines("Game5Start").Taps(Board5Tests.Draw);

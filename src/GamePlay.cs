@@ -12,7 +12,6 @@ public class GamePlay : MonoBehaviour
 	public float times;
 	public Text TimerText;
 	public TwodArray tdarr;
-	private bool iscomp;
 	public bool delay;
 	public GameObject TimeUpDialogue;
 	public AudioSource timmer;
@@ -30,9 +29,6 @@ public class GamePlay : MonoBehaviour
 		TimeUp ();
 		if (times<1) 
 		{
-			iscomp =true;
-			if (iscomp) 
-			 {
 					// 11 rather than 10, so the first frame after the pause shows 00:10 (10.98
 					// floors to 10).
 					times = 11f;
@@ -41,14 +37,12 @@ public class GamePlay : MonoBehaviour
                 timmer.Stop(); 
 
 				failed.Play ();
-					iscomp = false;
 					delay=true;
 					TimeUpDialogue.SetActive (true);
 					TimeUpDialogue.GetComponent<Animator> ().enabled = true;
 					// delay stays true until ResetTimingDelay, so TimeUp stops counting down for
 					// these 2 seconds.
 					Invoke ("ResetTimingDelay", 2f);
-			 }
 	
 		}
         // The timmmmer latch plays the warning once, when times first goes below 4.
@@ -86,9 +80,7 @@ public class GamePlay : MonoBehaviour
 			int minutes = Mathf.FloorToInt (times / 60f);
 			int seconds = Mathf.FloorToInt (times - minutes * 60);
 			
-			string FormatedTime = string.Format ("{00:00}:{1:00}", minutes, seconds);
-			
-			TimerText.text = FormatedTime; 
+			TimerText.text = string.Format ("{00:00}:{1:00}", minutes, seconds);
 		}
 	    }
 	}

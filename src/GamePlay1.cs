@@ -14,7 +14,6 @@ public class GamePlay1 : MonoBehaviour
 	public float times;
 	public Text TimerText;
 	public TwodArray1 tdarr;
-	private bool iscomp;
 	public bool delay;
 	public GameObject TimeUpDialogue;
 	void Start () 
@@ -30,15 +29,11 @@ public class GamePlay1 : MonoBehaviour
 		TimeUp ();
 		if (times<1) 
 		{
-			iscomp =true;
-			if (iscomp) 
-			{
 				// 16 so the display reads 00:15 once counting resumes after the 2-second pause.
 				times = 16f;
 				tdarr.checkForEmpty ();
                         timmer.Stop();
 				timmmmer = true;
-				iscomp = false;
 				delay=true;
                        failed.Play();
 				TimeUpDialogue.SetActive (true);
@@ -47,7 +42,6 @@ public class GamePlay1 : MonoBehaviour
 				
 				
 				
-			}
 			
 			
 			
@@ -89,8 +83,7 @@ public class GamePlay1 : MonoBehaviour
 			int seconds = Mathf.FloorToInt (times - minutes * 60);
 
 			// The format index 00 is just 0. For example, 75.4 seconds shows as 01:15.
-			string FormatedTime = string.Format ("{00:00}:{1:00}", minutes, seconds);
-			TimerText.text = FormatedTime; 
+			TimerText.text = string.Format ("{00:00}:{1:00}", minutes, seconds);
 		}
 	    }
 	}

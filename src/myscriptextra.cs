@@ -21,7 +21,6 @@ public class myscriptextra : MonoBehaviour {
 	int drawScore;
 
 	int twoterns;
-	int number;
 	public Color color;
 	int winwin;
 	public Text playerWin;
@@ -241,7 +240,7 @@ public class myscriptextra : MonoBehaviour {
 				playerWin.text = PlayerPrefs.GetString("Player1")+" Wins";
 					// The result panel appears two seconds later so the highlighted cells can be
 					// seen; the draw case switches panels at once.
-					Invoke("GameEnd",(float)2);
+					Invoke("GameEnd",2f);
 
 				isWin = true;
 				allButtonFalse();
@@ -271,28 +270,23 @@ public class myscriptextra : MonoBehaviour {
 							Debug.Log("Row "+i +" Column "+j);
 							if (i == 0)
 							{
-								number = j;
-								AllButtons[number].GetComponent<Animator>().enabled = true;
+								AllButtons[j].GetComponent<Animator>().enabled = true;
 							}
 							else if (i == 1)
 							{
-								number = 5+j;
-								AllButtons[number].GetComponent<Animator>().enabled = true;
+								AllButtons[5+j].GetComponent<Animator>().enabled = true;
 							}
 							else if (i == 2)
 							{
-								number = 10+j;
-								AllButtons[number].GetComponent<Animator>().enabled = true;
+								AllButtons[10+j].GetComponent<Animator>().enabled = true;
 							}
 							else if (i == 3)
 							{
-								number = 15+j;
-								AllButtons[number].GetComponent<Animator>().enabled = true;
+								AllButtons[15+j].GetComponent<Animator>().enabled = true;
 							}
 							else if (i == 4)
 							{
-								number = 20+j;
-								AllButtons[number].GetComponent<Animator>().enabled = true;
+								AllButtons[20+j].GetComponent<Animator>().enabled = true;
 							}
 						}
 					}
@@ -304,7 +298,7 @@ public class myscriptextra : MonoBehaviour {
 			Debug.Log("Player 2 Wins");
 
 			playerWin.text = PlayerPrefs.GetString("Player2")+" Wins";
-			Invoke("GameEnd",(float)2);
+			Invoke("GameEnd",2f);
 
 			isWin = true;
 			allButtonFalse();
@@ -329,28 +323,23 @@ public class myscriptextra : MonoBehaviour {
 						Debug.Log("Row "+k +" Column "+j);
 						if (k == 0)
 						{
-							number = j;
-							AllButtons[number].GetComponent<Animator>().enabled = true;
+							AllButtons[j].GetComponent<Animator>().enabled = true;
 						}
 						else if (k == 1)
 						{
-							number = 5+j;
-							AllButtons[number].GetComponent<Animator>().enabled = true;
+							AllButtons[5+j].GetComponent<Animator>().enabled = true;
 						}
 						else if (k == 2)
 						{
-							number = 10+j;
-							AllButtons[number].GetComponent<Animator>().enabled = true;
+							AllButtons[10+j].GetComponent<Animator>().enabled = true;
 						}
 						else if (k == 3)
 						{
-							number = 15+j;
-							AllButtons[number].GetComponent<Animator>().enabled = true;
+							AllButtons[15+j].GetComponent<Animator>().enabled = true;
 						}
 						else if (k == 4)
 						{
-							number = 20+j;
-							AllButtons[number].GetComponent<Animator>().enabled = true;
+							AllButtons[20+j].GetComponent<Animator>().enabled = true;
 						}
 					}
 				}

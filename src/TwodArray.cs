@@ -29,9 +29,9 @@ public class TwodArray : MonoBehaviour
     public Image Player1NameBox, Player2NameBox;
     public TwodArray1 tda1;
     public Color color;
-    int winwin;
+    int roundEnds;
     public Text playerWin;
-    bool switchplayer;
+    bool player1Turn;
 
     // Use this for initialization
     void Start()
@@ -102,14 +102,14 @@ public class TwodArray : MonoBehaviour
         // Player2 starts with Tick.
         if (PlayerPrefs.GetInt("WhoseTurn") == 0)
         {
-            switchplayer = true;
+            player1Turn = true;
             CurrentPlayer.text = PlayerPrefs.GetString("Player1") + " Turns";
             Player1NameBox.sprite = Player1Sprite;
             Player2NameBox.sprite = Player2SpriteInactive;
         }
         else
         {
-            switchplayer = false;
+            player1Turn = false;
             CurrentPlayer.text = PlayerPrefs.GetString("Player2") + " Turns"; ;
             Player2NameBox.sprite = Player2Sprite;
             Player1NameBox.sprite = Player1SpriteInactive;
@@ -137,7 +137,7 @@ public class TwodArray : MonoBehaviour
         }
         // count feeds the draw check at 9 and must restart with the board.
         count = 0;
-        winwin = 0;
+        roundEnds = 0;
     }
 
     public void Exit()
@@ -176,7 +176,7 @@ public class TwodArray : MonoBehaviour
     /// </summary>
     public void ChangeSprite(int val)
     {
-        if (switchplayer)
+        if (player1Turn)
         {
             AllButtons[val].GetComponent<Image>().sprite = Cross;
             AllButtons[val].interactable = false;
@@ -194,7 +194,7 @@ public class TwodArray : MonoBehaviour
     /// </summary>
     public void FirstRowEntry(int val)
     {
-        if (switchplayer)
+        if (player1Turn)
         {
             arr[0, val] = 1;
         }
@@ -207,7 +207,7 @@ public class TwodArray : MonoBehaviour
 
     public void SecondRowEntry(int val)
     {
-        if (switchplayer)
+        if (player1Turn)
         {
             arr[1, val] = 1;
         }
@@ -220,7 +220,7 @@ public class TwodArray : MonoBehaviour
 
     public void ThirdRowEntry(int val)
     {
-        if (switchplayer)
+        if (player1Turn)
         {
             arr[2, val] = 1;
         }
@@ -239,9 +239,9 @@ public class TwodArray : MonoBehaviour
     {
         gp.timmer.Stop();
         gp.timmmmer = true;
-        if (switchplayer)
+        if (player1Turn)
         {
-            switchplayer = false;
+            player1Turn = false;
             CurrentPlayer.text = PlayerPrefs.GetString("Player2") + " Turns";
             Player2NameBox.sprite = Player2Sprite;
             Player1NameBox.sprite = Player1SpriteInactive;
@@ -249,7 +249,7 @@ public class TwodArray : MonoBehaviour
         }
         else
         {
-            switchplayer = true;
+            player1Turn = true;
             CurrentPlayer.text = PlayerPrefs.GetString("Player1") + " Turns";
             Player1NameBox.sprite = Player1Sprite;
             Player2NameBox.sprite = Player2SpriteInactive;
@@ -262,16 +262,16 @@ public class TwodArray : MonoBehaviour
     /// </summary>
     public void SwitchPlayer1()
     {
-        if (switchplayer)
+        if (player1Turn)
         {
-            switchplayer = false;
+            player1Turn = false;
             CurrentPlayer.text = PlayerPrefs.GetString("Player2") + " Turns";
             Player2NameBox.sprite = Player2Sprite;
             Player1NameBox.sprite = Player1SpriteInactive;
         }
         else
         {
-            switchplayer = true;
+            player1Turn = true;
             CurrentPlayer.text = PlayerPrefs.GetString("Player1") + " Turns";
             Player1NameBox.sprite = Player1Sprite;
             Player2NameBox.sprite = Player2SpriteInactive;
@@ -325,10 +325,10 @@ public class TwodArray : MonoBehaviour
         {
             gp.timmer.Stop();
             gp.timmmmer = true;
-            // winwin lets a tally rise once per round even if the end checks run again;
+            // roundEnds lets a tally rise once per round even if the end checks run again;
             // resetEveryThing sets it back to 0.
-            winwin++;
-            if (winwin == 1)
+            roundEnds++;
+            if (roundEnds == 1)
             {
                 drawScore++;
             }
@@ -352,12 +352,12 @@ public class TwodArray : MonoBehaviour
     }
 
     /// <summary>
-    /// Scores the line held in A0..A2 for whichever player switchplayer names. A line full of the
+    /// Scores the line held in A0..A2 for whichever player player1Turn names. A line full of the
     /// other player's marks is ignored here.
     /// </summary>
     public void winCondition(int val)
     {
-        if (switchplayer)
+        if (player1Turn)
         {
             if (PlayerPrefs.GetInt("A0") == 1 && PlayerPrefs.GetInt("A1") == 1 && PlayerPrefs.GetInt("A2") == 1)
             {
@@ -371,13 +371,13 @@ public class TwodArray : MonoBehaviour
                 isWin = true;
                 // Locks the board so no further moves can be made once a line is complete.
                 allButtonFalse();
-                winwin++;
+                roundEnds++;
                 gameEnd = true;
                 gp.timmer.Stop();
                 gp.timmmmer = true;
-                // Several lines can be completed by one move, so each call adds to winwin, but
+                // Several lines can be completed by one move, so each call adds to roundEnds, but
                 // only the first raises the score.
-                if (winwin == 1)
+                if (roundEnds == 1)
                 {
                     player1Score++;
                     if (PlayerPrefs.GetInt("WhoseTurn") == 0)
@@ -454,11 +454,11 @@ public class TwodArray : MonoBehaviour
                 playerWin.text = PlayerPrefs.GetString("Player2") + " Wins";
                 Invoke("GameEnd", 2f);
                 allButtonFalse();
-                winwin++;
+                roundEnds++;
                 gp.timmer.Stop();
                 gp.timmmmer = true;
                 isWin = true;
-                if (winwin == 1)
+                if (roundEnds == 1)
                 {
                     Player2Score++;
                     if (PlayerPrefs.GetInt("WhoseTurn") == 0)
@@ -665,7 +665,7 @@ public class TwodArray : MonoBehaviour
         k = 0;
         winCondition(7);
         // The turn is handed over after all eight checks, because each check tests the player who
-        // just moved through switchplayer. Flipping it first would test the wrong mark. A win ends
+        // just moved through player1Turn. Flipping it first would test the wrong mark. A win ends
         // the round, so no turn is handed over.
         if (!isWin)
         {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Controller for the 5x5 board. Each cell in arr is 0 for empty, 1 for the player who moves while
-/// switchplayer is true, or 2 for the other player. A button's index in AllButtons is row * 5 +
+/// player1Turn is true, or 2 for the other player. A button's index in AllButtons is row * 5 +
 /// column, so row 2, column 3 is button 13.
 /// </summary>
 public class TwodArray1 : MonoBehaviour {
@@ -75,7 +75,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// are only increased when it first becomes 1. That way, a move that completes several lines at
 	/// once, or a win followed by a draw check, still adds a single point.
 	/// </summary>
-	private int winwin;
+	private int roundEnds;
 	public Text playerWin;
 
 	/// <summary>
@@ -127,14 +127,14 @@ public class TwodArray1 : MonoBehaviour {
 		Player2Name.text = PlayerPrefs.GetString ("Player2");
 
 		// On a win or a draw, WhoseTurn is flipped. Reading it here makes the starting player
-		// alternate between rounds. A value of 0 means the switchplayer == true player (value 1,
+		// alternate between rounds. A value of 0 means the player1Turn == true player (value 1,
 		// Cross) starts.
 		if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
-			switchplayer = true;
+			player1Turn = true;
 			Player1NameBox.sprite = Player1Sprite;
 			Player2NameBox.sprite = Player2SpriteInactive;
 		} else {
-			switchplayer = false;
+			player1Turn = false;
 			Player2NameBox.sprite = Player2Sprite;
 			Player1NameBox.sprite = Player1SpriteInactive;
 		}
@@ -182,9 +182,9 @@ public class TwodArray1 : MonoBehaviour {
 			AllButtons [i].GetComponent<Animator> ().enabled = false;
 		}
 
-		// winwin goes back to 0 so the next round can score once again.
+		// roundEnds goes back to 0 so the next round can score once again.
 		count = 0;
-		winwin = 0;
+		roundEnds = 0;
 
 	}
 
@@ -233,13 +233,13 @@ public class TwodArray1 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This sets the clicked button's sprite from the current switchplayer value and locks the
+	/// This sets the clicked button's sprite from the current player1Turn value and locks the
 	/// button. It must run before the row entry for the same click, because that entry's scan chain
 	/// ends by switching the player.
 	/// </summary>
 	public void ChangeSprite(int val)
 	{
-		if (switchplayer) 
+		if (player1Turn) 
 		{
 			AllButtons [val].GetComponent<Image> ().sprite = Cross;
 			AllButtons [val].interactable = false;
@@ -257,7 +257,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void FirstRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr [0,val] = 1;
 		} 
 		else {
@@ -269,7 +269,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void SecondRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr [1,val] = 1;
 		} 
 		else {
@@ -280,7 +280,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void ThirdRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr [2,val] = 1;
 		} 
 		else {
@@ -291,7 +291,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void FourthRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr [3,val] = 1;
 		} 
 		else {
@@ -302,7 +302,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void FifthRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr [4,val] = 1;
 		}
 		else {
@@ -316,7 +316,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// When this is true, it is the turn of the player whose marks are 1 and Cross, and whose name
 	/// box is Player1NameBox.
 	/// </summary>
-	bool switchplayer;
+	bool player1Turn;
 
 	/// <summary>
 	/// This ends a turn. It stops the turn timer, flips the mover, swaps the highlighted name box,
@@ -328,13 +328,13 @@ public class TwodArray1 : MonoBehaviour {
 	{
 		gp.timmer.Stop ();
 		gp.timmmmer = true;
-		if (switchplayer) {
-			switchplayer = false;
+		if (player1Turn) {
+			player1Turn = false;
 						Player2NameBox.sprite = Player2Sprite;
 						Player1NameBox.sprite = Player1SpriteInactive;
 						ac.PlayOneShot (ad1);
 		} else {
-			switchplayer = true;
+			player1Turn = true;
 						Player1NameBox.sprite = Player1Sprite;
 						Player2NameBox.sprite = Player2SpriteInactive;
 						ac.PlayOneShot (ad2);
@@ -345,13 +345,13 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void SwitchPlayer1()
 	{
-		if (switchplayer) {
-			switchplayer = false;
+		if (player1Turn) {
+			player1Turn = false;
 						Player2NameBox.sprite = Player2Sprite;
 						Player1NameBox.sprite = Player1SpriteInactive;
 		}
 		else {
-			switchplayer = true;
+			player1Turn = true;
 						Player1NameBox.sprite = Player1Sprite;
 						Player2NameBox.sprite = Player2SpriteInactive;
 		}
@@ -409,11 +409,11 @@ public class TwodArray1 : MonoBehaviour {
 	{
 		if (count == 25 && !isWin)
 		{
-			winwin++;
+			roundEnds++;
 			gp.timmer.Stop ();
 			gp.timmmmer = true;
 			gameEnd=true;
-			if(winwin == 1)
+			if(roundEnds == 1)
 			{
 				drawScore++;
 			}
@@ -452,9 +452,9 @@ public class TwodArray1 : MonoBehaviour {
 		Debug.Log ("5 "+PlayerPrefs.GetInt("A4"));
 
 		// Only the player who just moved is checked. A line left over from the other player cannot
-		// trigger again on this click, because their values are 2 while switchplayer is true, and
+		// trigger again on this click, because their values are 2 while player1Turn is true, and
 		// the reverse.
-		if (switchplayer) {
+		if (player1Turn) {
 					
 						// && binds tighter than ||. This reads as "A0..A3 all 1" or "A1..A4 all
 						// 1", which is a four-in-a-row at either end of the five cells.
@@ -469,11 +469,11 @@ public class TwodArray1 : MonoBehaviour {
 							Invoke ("GameEnd", 2f);
 							isWin = true;
 							allButtonFalse ();
-							winwin++;
+							roundEnds++;
 							gameEnd = true;
 							// Every line the move completes runs this block. Only the first match
 							// in the round adds a point.
-							if (winwin == 1) {
+							if (roundEnds == 1) {
 								player1Score++;
 								// The starting player for the next round is flipped, only on the
 								// first match, so a move that completes two lines flips it once.
@@ -827,10 +827,10 @@ public class TwodArray1 : MonoBehaviour {
 					playerWin.text = PlayerPrefs.GetString("Player2")+ " Wins";
 					Invoke ("GameEnd", 2f);
 							allButtonFalse ();
-							winwin++;
+							roundEnds++;
 							isWin = true;
 							gameEnd = true;
-							if (winwin == 1) {
+							if (roundEnds == 1) {
 								Player2Score++;
 								if (PlayerPrefs.GetInt ("WhoseTurn") == 0) {
 									PlayerPrefs.SetInt ("WhoseTurn",1);

@@ -22,10 +22,10 @@ public class myscriptextra : MonoBehaviour {
 
 	int twoterns;
 	public Color color;
-	int winwin;
+	int roundEnds;
 	public Text playerWin;
 
-	bool switchplayer;
+	bool player1Turn;
 
 	int[,] arr = new int[5,5];
 	// Use this for initialization
@@ -45,11 +45,11 @@ public class myscriptextra : MonoBehaviour {
 		// A stored WhichPlayer of 1 makes the mark-2 player move first; any other value, including
 		// an unset key, gives mark 1 the first move.
 		if (PlayerPrefs.GetInt("WhichPlayer") == 1) {
-			switchplayer = false;
+			player1Turn = false;
 			CurrentPlayer.text = PlayerPrefs.GetString("Player2")+" Turns";
 		} 
 		else {
-			switchplayer = true;
+			player1Turn = true;
 		}
 		CurrentPlayer.gameObject.SetActive(true);
 		// The scan loops compare against arrayLength, so it has to be set before the first click.
@@ -89,7 +89,7 @@ public class myscriptextra : MonoBehaviour {
 
 		}
 		count = 0;
-		winwin = 0;
+		roundEnds = 0;
 	}
 
 	public void Exit()
@@ -122,7 +122,7 @@ public class myscriptextra : MonoBehaviour {
 	/// </summary>
 	public void ChangeSprite(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			AllButtons[val].GetComponent<Image>().sprite = Cross;
 			AllButtons[val].interactable = false;
 		}
@@ -138,7 +138,7 @@ public class myscriptextra : MonoBehaviour {
 	/// </summary>
 	public void FirstRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr[0,val] = 1;
 		} else {
 			arr[0,val] = 2;
@@ -148,7 +148,7 @@ public class myscriptextra : MonoBehaviour {
 	
 	public void SecondRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr[1,val] = 1;
 		} else {
 			arr[1,val] = 2;
@@ -158,7 +158,7 @@ public class myscriptextra : MonoBehaviour {
 	
 	public void ThirdRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr[2,val] = 1;
 		} else {
 			arr[2,val] = 2;
@@ -168,7 +168,7 @@ public class myscriptextra : MonoBehaviour {
 	
 	public void FourthRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr[3,val] = 1;
 		} else {
 			arr[3,val] = 2;
@@ -178,7 +178,7 @@ public class myscriptextra : MonoBehaviour {
 	
 	public void FifthRowEntry(int val)
 	{
-		if (switchplayer) {
+		if (player1Turn) {
 			arr[4,val] = 1;
 		} else {
 			arr[4,val] = 2;
@@ -188,11 +188,11 @@ public class myscriptextra : MonoBehaviour {
 
 	public void SwitchPlayer()
 	{
-		if (switchplayer) {
-			switchplayer = false;
+		if (player1Turn) {
+			player1Turn = false;
 			CurrentPlayer.text = PlayerPrefs.GetString("Player2")+" Turns";
 		} else {
-			switchplayer = true;
+			player1Turn = true;
 			CurrentPlayer.text = PlayerPrefs.GetString("Player1")+" Turns";
 
 		}
@@ -220,7 +220,7 @@ public class myscriptextra : MonoBehaviour {
 
 	/// <summary>
 	/// Tests the five cells held in PlayerPrefs keys A0 to A4. Four equal marks at positions 0 to 3
-	/// or 1 to 4 win. Mark 1 is the player for whom switchplayer is true, shown as Cross and
+	/// or 1 to 4 win. Mark 1 is the player for whom player1Turn is true, shown as Cross and
 	/// credited to Player1; mark 2 is the other.
 	/// </summary>
 	public void winCondition(int val)
@@ -231,7 +231,7 @@ public class myscriptextra : MonoBehaviour {
 		Debug.Log("4 "+PlayerPrefs.GetInt("A3"));
 		Debug.Log("5 "+PlayerPrefs.GetInt("A4"));
 
-		if (switchplayer) {
+		if (player1Turn) {
 			if (PlayerPrefs.GetInt("A0") == 1 && PlayerPrefs.GetInt("A1") == 1 && PlayerPrefs.GetInt("A2") == 1 && PlayerPrefs.GetInt("A3") == 1 ||
 				PlayerPrefs.GetInt("A1") == 1 && PlayerPrefs.GetInt("A2") == 1 && PlayerPrefs.GetInt("A3") == 1 && PlayerPrefs.GetInt("A4") == 1 ) 
 			{
@@ -244,10 +244,10 @@ public class myscriptextra : MonoBehaviour {
 
 				isWin = true;
 				allButtonFalse();
-				// One click can complete several lines, and a draw check follows, so winwin makes
+				// One click can complete several lines, and a draw check follows, so roundEnds makes
 				// sure only the first result in a round adds to a tally.
-				winwin++;
-				if(winwin == 1){
+				roundEnds++;
+				if(roundEnds == 1){
 					player1Score++;
 					// Flips the stored starting side so the other player opens the next round.
 					if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
@@ -302,8 +302,8 @@ public class myscriptextra : MonoBehaviour {
 
 			isWin = true;
 			allButtonFalse();
-			winwin++;
-			if(winwin == 1){
+			roundEnds++;
+			if(roundEnds == 1){
 				Player2Score++;
 				if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
 					PlayerPrefs.SetInt("WhichPlayer",1);
@@ -348,8 +348,8 @@ public class myscriptextra : MonoBehaviour {
 		// The draw is judged at the last line check, 11, once every line has been tested.
 		if (count == 25 && !isWin && val == 11)
 		{
-			winwin++;
-			if(winwin == 1){
+			roundEnds++;
+			if(roundEnds == 1){
 				drawScore++;
 				if (PlayerPrefs.GetInt("WhichPlayer") == 0) {
 					PlayerPrefs.SetInt("WhichPlayer",1);

@@ -364,8 +364,7 @@ public class TwodArray : MonoBehaviour
                 Debug.Log("Player 1 Wins");
                 playerWin.text = PlayerPrefs.GetString("Player1") + " Wins";
                 // The end panel comes up two seconds later so the highlight animation can be seen
-                // first. panelLast is also turned on at once by GameEnd's caller chain only in the
-                // draw case.
+                // first. Only a draw, in DrawCheck, turns panelLast on at once.
                 Invoke("GameEnd", 2f);
 
                 isWin = true;

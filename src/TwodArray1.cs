@@ -1467,8 +1467,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	/// <summary>
 	/// This is the four-cell anti-diagonal below the long one. Indexing is arr[a, b] with rows 4
-	/// down to 1 and columns 1 up to 4, so the cells are (4,1), (3,2), (2,3), (1,4). The list in
-	/// the comment below shows the column numbers swapped.
+	/// down to 1 and columns 1 up to 4, so the cells are (4,1), (3,2), (2,3), (1,4).
 	/// </summary>
 	public void onClickEvent5thCross()
 	{

@@ -110,7 +110,7 @@ public class TwodArray : MonoBehaviour
         else
         {
             player1Turn = false;
-            CurrentPlayer.text = PlayerPrefs.GetString("Player2") + " Turns"; ;
+            CurrentPlayer.text = PlayerPrefs.GetString("Player2") + " Turns";
             Player2NameBox.sprite = Player2Sprite;
             Player1NameBox.sprite = Player1SpriteInactive;
         }

@@ -786,7 +786,7 @@ public class TwodArray1 : MonoBehaviour {
 								}
 								Debug.Log ("Fourth Did It");
 								break;
-							// The four-cell diagonals only fill A0..A3, and ClearPlayerPrefs
+							// The four-cell diagonals only fill A0..A3, and ClearLineKeys
 							// leaves A4 at 0. So only the A0..A3 half of the test can match, and
 							// all four cells of the line are lit with no further checks.
 							case 12:
@@ -1171,7 +1171,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// them before each copy stops a shorter diagonal from reading a value left over from the
 	/// previous line.
 	/// </summary>
-	void ClearPlayerPrefs()
+	void ClearLineKeys()
 	{
 		PlayerPrefs.SetInt ("A0",0);
 		PlayerPrefs.SetInt ("A1",0);
@@ -1189,7 +1189,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEvent()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		count++;
 		// i picks the row. Each of the five row steps uses it and moves it on by one, so the first
 		// step reads row 0 and the fifth reads row 4.
@@ -1205,7 +1205,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent2nd()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (i < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
@@ -1221,7 +1221,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent3rd()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (i < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
@@ -1237,7 +1237,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent4th()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (i < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
@@ -1253,7 +1253,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent5th()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (i < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
@@ -1272,7 +1272,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent2()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		// m picks the column in the same way i picks the row. Cells are read as arr[j, m], walking
 		// down the column.
 		if (m < arrayLength) { 
@@ -1287,7 +1287,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent22nd()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (m < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
@@ -1302,7 +1302,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent23rd()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (m < arrayLength) {
 
@@ -1318,7 +1318,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent24th()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		if (m < arrayLength) {
 
@@ -1335,7 +1335,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent25th()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		if (m < arrayLength) {
 			for (int j = 0; j < arrayLength; j++) {
 				PlayerPrefs.SetInt ("A"+j,arr[j,m]);
@@ -1353,7 +1353,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEventCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 
 		//start n=0, k=0
 		//n=1, k=1
@@ -1377,7 +1377,7 @@ public class TwodArray1 : MonoBehaviour {
 	}
 	public void onClickEvent2ndCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		// This is the anti-diagonal, from (0,4) to (4,0). k starts at 4 and counts down while o
 		// counts up.
 		k = arrayLength - 1;
@@ -1408,7 +1408,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEvent3rdCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		a = arrayLength - 2;
 		b= 0;
 
@@ -1440,7 +1440,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEvent4thCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		a = 1;
 		b= 0;
 
@@ -1471,7 +1471,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEvent5thCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		a = 4;
 		b= 1;	
 //start a=4, b=1
@@ -1500,7 +1500,7 @@ public class TwodArray1 : MonoBehaviour {
 	/// </summary>
 	public void onClickEvent6thCross()
 	{
-		ClearPlayerPrefs ();
+		ClearLineKeys ();
 		a = 4;
 		b= 3;
 	
